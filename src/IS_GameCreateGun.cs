@@ -1,0 +1,49 @@
+using UnityEngine;
+
+/// <summary>
+/// The names of the chosen guns come from getset and are loaded from a Resources folder. A name
+/// with no matching prefab gives null, and that gun is skipped.
+/// </summary>
+public class IS_GameCreateGun : MonoBehaviour
+{
+	public GameObject PrimaryGun,SecondaryGun;
+	
+	// Use this for initialization
+	void Start ()
+	{
+		IS_GameGetSet getset = new IS_GameGetSet();
+		
+		string NameGunPrimary = getset.PrimaryNameGun;
+		string NameGunSecondary = getset.SecondaryNameGun;
+		
+		PrimaryGun = (GameObject) Resources.Load(NameGunPrimary);
+		SecondaryGun = (GameObject)Resources.Load(NameGunSecondary);
+		
+		if (PrimaryGun)
+		{
+			GameObject Primary;
+			Primary = (GameObject)Instantiate(PrimaryGun  , Vector3.zero , Quaternion.identity);
+			// The gun is instantiated at the world origin, so the rotation set below fully decides
+			// its orientation. When it is parented afterwards, it keeps its world pose.
+			Primary.transform.localPosition = Vector3.zero;
+			Primary.transform.LookAt(transform);
+			Primary.transform.localRotation = Quaternion.Euler(-90,0,0);
+			Primary.transform.parent = transform;
+			
+		}
+		if (SecondaryGun)
+		{
+			GameObject Secondary;
+			Secondary = (GameObject)Instantiate(SecondaryGun , Vector3.zero , Quaternion.identity);
+			Secondary.transform.localPosition = Vector3.zero;
+			Secondary.transform.LookAt(transform);
+			Secondary.transform.localRotation = Quaternion.Euler(-90,0,0);
+			Secondary.transform.parent = transform;
+		}
+	
+	}
+	
+	void Update ()
+	{
+	}
+}
