@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class IS_GameEnemyStatus : MonoBehaviour
+{
+	public int Health;
+
+	public void ApplyDame(int damage)
+	{
+		Health -= damage;
+	}
+}

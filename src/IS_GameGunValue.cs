@@ -1,0 +1,3 @@
+public class IS_GameGunValue
+{
+}
