@@ -262,6 +262,10 @@ public static class IS_GameExample
 		for (int i = 0; i < 12; i++)
 			spawner.CreateEnemyD3();
 		PrintEnemies("12 CreateEnemyD3 in a row");
+		spawner.CreateEnemyD3Repeat(1);
+		spawner.CreateEnemyD4WithTime(0);
+		Engine.Run(2.5f);
+		PrintEnemies("CreateEnemyD3Repeat(1) and CreateEnemyD4WithTime(0), 2.5 s later");
 	}
 
 	// The gun holder at (1, 2, 3), with the saved choice of guns and the gun prefabs in Resources.

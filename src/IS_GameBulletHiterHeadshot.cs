@@ -35,6 +35,7 @@ public class IS_GameBulletHiterHeadshot: MonoBehaviour
     sound.AddComponent<AS_SoundOnHit>();
     GameObject asd = ( GameObject )Instantiate( sound, point, Quaternion.identity );
     asd.GetComponent<AS_SoundOnHit>().Sounds = Sounds;
+    Destroy( sound );
     Destroy( asd, 3 );
   }
 }

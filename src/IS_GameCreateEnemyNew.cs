@@ -85,30 +85,30 @@ public class IS_GameCreateEnemyNew : MonoBehaviour
 	}
 	public void CreateEnemyD3Repeat(int level)
 	{
-		InvokeRepeating("CreateEnemyD3",0,level/4);
+		InvokeRepeating("CreateEnemyD3",0,Mathf.Max(1,level/4));
 	}
 	public void CreateEnemyD4Repeat(int level)
 	{
-		InvokeRepeating("CreateEnemyD4",0,level/4);
+		InvokeRepeating("CreateEnemyD4",0,Mathf.Max(1,level/4));
 	}
 
 	public void CreateEnemyD1WithTime(int level)
 	{
 		// This uses the int overload of Random.Range, so the maximum is excluded. At level 5 the
 		// interval is 1 to 6 seconds, chosen once and then used for every repeat.
-		InvokeRepeating("CreateEnemyD1",0,Random.Range(level/3,2*((level+1)/2)+1));
+		InvokeRepeating("CreateEnemyD1",0,Random.Range(Mathf.Max(1,level/3),2*((level+1)/2)+1));
 	}
 	public void CreateEnemyD2WithTime(int level)
 	{
-		InvokeRepeating("CreateEnemyD2",0,Random.Range(level/3,2*((level+1)/2)+1));
+		InvokeRepeating("CreateEnemyD2",0,Random.Range(Mathf.Max(1,level/3),2*((level+1)/2)+1));
 	}
 	public void CreateEnemyD3WithTime(int level)
 	{
-		InvokeRepeating("CreateEnemyD3",0,Random.Range(level/4,2*((level+1)/2)+1));
+		InvokeRepeating("CreateEnemyD3",0,Random.Range(Mathf.Max(1,level/4),2*((level+1)/2)+1));
 	}
 	public void CreateEnemyD4WithTime(int level)
 	{
-		InvokeRepeating("CreateEnemyD4",0,Random.Range(level/4,2*((level+1)/2)+1));
+		InvokeRepeating("CreateEnemyD4",0,Random.Range(Mathf.Max(1,level/4),2*((level+1)/2)+1));
 	}
 	
 	IEnumerator WaitCancelRepeating()

@@ -23,22 +23,21 @@ public class IS_GameCreateGun : MonoBehaviour
 		{
 			GameObject Primary;
 			Primary = (GameObject)Instantiate(PrimaryGun  , Vector3.zero , Quaternion.identity);
-			// The gun is instantiated at the world origin, so the rotation set below fully decides
-			// its orientation. When it is parented afterwards, it keeps its world pose.
+			// The gun is parented first, so the pose set below is taken at the holder and relative to it.
+			Primary.transform.parent = transform;
 			Primary.transform.localPosition = Vector3.zero;
 			Primary.transform.LookAt(transform);
 			Primary.transform.localRotation = Quaternion.Euler(-90,0,0);
-			Primary.transform.parent = transform;
 			
 		}
 		if (SecondaryGun)
 		{
 			GameObject Secondary;
 			Secondary = (GameObject)Instantiate(SecondaryGun , Vector3.zero , Quaternion.identity);
+			Secondary.transform.parent = transform;
 			Secondary.transform.localPosition = Vector3.zero;
 			Secondary.transform.LookAt(transform);
 			Secondary.transform.localRotation = Quaternion.Euler(-90,0,0);
-			Secondary.transform.parent = transform;
 		}
 	
 	}

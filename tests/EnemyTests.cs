@@ -78,7 +78,12 @@ public class EnemyTests : SceneTest
 		Engine.Run(5);
 		spawner.CancelRepeatingCreateEnemyD2();
 		Engine.Run(4);
+		spawner.CreateEnemyD3Repeat(1);
+		spawner.CreateEnemyD4WithTime(0);
+		Engine.Run(2.5f);
 		Assert.Equal(1, Count("EnemyD1(Clone)"));
 		Assert.Equal(3, Count("EnemyD2(Clone)"));
+		Assert.Equal(3, Count("EnemyD3(Clone)"));
+		Assert.Equal(3, Count("EnemyD4(Clone)"));
 	}
 }

@@ -12,7 +12,7 @@ public class GunAndMarkerTests : SceneTest
 		{
 			Transform gun = GameObject.Find(name).transform;
 			Assert.Same(holder.transform, gun.parent);
-			Near(Vector3.zero, gun.position);
+			Near(holder.transform.position, gun.position);
 			Near(pose * Vector3.forward, gun.forward);
 			Near(pose * Vector3.up, gun.rotation * Vector3.up);
 		}
