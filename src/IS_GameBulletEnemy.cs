@@ -127,9 +127,8 @@ public class IS_GameBulletEnemy: AS_Bullet
       runningmMagnitude = 2;
     // The ray starts one length behind the bullet and runs forward to its current position. For
     // example, a bullet that moved 5 units this frame is checked over the 5 units it just crossed.
-    var direction_ = transform.position - rigidbody . velocity . normalized * runningmMagnitude;
-    var direction_1=direction_+rigidbody . velocity . normalized * runningmMagnitude;
-    RaycastHit[] hits = Physics . RaycastAll( direction_, rigidbody . velocity . normalized, runningmMagnitude );
+    var rayStart = transform.position - rigidbody . velocity . normalized * runningmMagnitude;
+    RaycastHit[] hits = Physics . RaycastAll( rayStart, rigidbody . velocity . normalized, runningmMagnitude );
     foreach( RaycastHit h in hits )
     {
       if( h . collider )
@@ -150,9 +149,7 @@ public class IS_GameBulletEnemy: AS_Bullet
           }
           if( h . collider.gameObject.GetComponent<IS_GameHitterPlayer>() )
           {
-            IS_GameHitterPlayer hiter=h . collider.gameObject.GetComponent<IS_GameHitterPlayer>();
-            if (hiter) {
-                h . collider . gameObject . GetComponent<IS_GameHitterPlayer>().OnHitBody( h, this );}
+            h . collider . gameObject . GetComponent<IS_GameHitterPlayer>().OnHitBody( h, this );
           }
           if( go != null )
           {
