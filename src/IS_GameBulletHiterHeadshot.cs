@@ -33,9 +33,9 @@ public class IS_GameBulletHiterHeadshot: MonoBehaviour
   {
     GameObject sound = new GameObject( "SoundHit" );
     sound.AddComponent<AS_SoundOnHit>();
-    GameObject asd = ( GameObject )Instantiate( sound, point, Quaternion.identity );
-    asd.GetComponent<AS_SoundOnHit>().Sounds = Sounds;
+    GameObject soundHit = ( GameObject )Instantiate( sound, point, Quaternion.identity );
+    soundHit.GetComponent<AS_SoundOnHit>().Sounds = Sounds;
     Destroy( sound );
-    Destroy( asd, 3 );
+    Destroy( soundHit, 3 );
   }
 }
