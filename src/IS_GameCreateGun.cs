@@ -13,11 +13,8 @@ public class IS_GameCreateGun : MonoBehaviour
 	{
 		IS_GameGetSet getset = new IS_GameGetSet();
 		
-		string NameGunPrimary = getset.PrimaryNameGun;
-		string NameGunSecondary = getset.SecondaryNameGun;
-		
-		PrimaryGun = (GameObject) Resources.Load(NameGunPrimary);
-		SecondaryGun = (GameObject)Resources.Load(NameGunSecondary);
+		PrimaryGun = (GameObject) Resources.Load(getset.PrimaryNameGun);
+		SecondaryGun = (GameObject)Resources.Load(getset.SecondaryNameGun);
 		
 		if (PrimaryGun)
 		{
