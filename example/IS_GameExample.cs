@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The engine's part: each job's scene is built as Unity loads one (objects inactive, fields filled,
+/// The engine's part: each scene is built as Unity loads one (objects inactive, fields filled,
 /// then activated), frames run, and buttons' methods are called. The tests build the same scenes.
 /// </summary>
 public static class IS_GameExample
@@ -63,7 +63,7 @@ public static class IS_GameExample
 	static void EnemyBullet()
 	{
 		Engine.Clear();
-		Console.WriteLine("Job 1, enemy bullet: fired at a player 30 units away");
+		Console.WriteLine("Enemy bullet: fired at a player 30 units away");
 		IS_GameHitterPlayer player = Player(new Vector3(0, 1, 30));
 		IS_GameBulletEnemy bullet = Bullet(100);
 		bullet.gameObject.SetActive(true);
@@ -109,7 +109,7 @@ public static class IS_GameExample
 	static void Headshot()
 	{
 		Engine.Clear();
-		Console.WriteLine("Job 2, headshot: two shots of DamageHead 60 at an enemy with 100 health");
+		Console.WriteLine("Headshot: two shots of DamageHead 60 at an enemy with 100 health");
 		IS_GameBulletHiterHeadshot head = Enemy(true);
 		IS_GameEnemyStatus status = head.transform.root.GetComponent<IS_GameEnemyStatus>();
 		ISASBullet bullet = PlayerBullet();
@@ -153,7 +153,7 @@ public static class IS_GameExample
 	static void CameraViews()
 	{
 		Engine.Clear();
-		Console.WriteLine("Job 3, upgrade camera views");
+		Console.WriteLine("Upgrade camera views");
 		IS_GameCameraPositionUpgrade upgrade = UpgradeCamera();
 		upgrade.UpgradeDamage();
 		Engine.Run(1);
@@ -184,7 +184,7 @@ public static class IS_GameExample
 	static void CameraOnEnable()
 	{
 		Engine.Clear();
-		Console.WriteLine("Job 4, camera move on enable");
+		Console.WriteLine("Camera move on enable");
 		IS_GameChangePositionCamera change = MovingCamera();
 		change.gameObject.SetActive(true);
 		Console.WriteLine("  enabled: tween from " + change.tweenPosition.from + " to " + change.tweenPosition.to);
@@ -201,7 +201,7 @@ public static class IS_GameExample
 	static void EnemyCounts()
 	{
 		Engine.Clear();
-		Console.WriteLine("Job 5 and 6, enemy counts per level (SoLuongDich1-8 | SoLuongD1-4)");
+		Console.WriteLine("Enemy counts per level (SoLuongDich1-8 | SoLuongD1-4)");
 		GameObject level = new GameObject("Level");
 		IS_GameCountEnemy count = level.AddComponent<IS_GameCountEnemy>();
 		IS_GameCountEnemyNew countNew = level.AddComponent<IS_GameCountEnemyNew>();
@@ -247,7 +247,7 @@ public static class IS_GameExample
 	static void EnemySpawning()
 	{
 		Engine.Clear();
-		Console.WriteLine("Job 7, enemy spawning");
+		Console.WriteLine("Enemy spawning");
 		IS_GameCreateEnemyNew spawner = Spawner();
 		Engine.Run(Engine.Step);
 		spawner.CreateEnemyD1Repeat(3);
@@ -286,7 +286,7 @@ public static class IS_GameExample
 	static void GunLoadout()
 	{
 		Engine.Clear();
-		Console.WriteLine("Job 8, gun loadout: Rifle and Pistol chosen");
+		Console.WriteLine("Gun loadout: Rifle and Pistol chosen");
 		GunHolder("Rifle", "Pistol");
 		foreach (string name in new string[] { "Rifle(Clone)", "Pistol(Clone)" })
 		{
@@ -326,7 +326,7 @@ public static class IS_GameExample
 	static void EnemyMarkers()
 	{
 		Engine.Clear();
-		Console.WriteLine("Job 9 and 10, enemy markers: the FPSCamera at the origin facing +z");
+		Console.WriteLine("Enemy markers: the FPSCamera at the origin facing +z");
 		FPSCamera();
 		IS_GameDetectEnemy a = Detected("EnemyA", new Vector3(0, 0, 20));
 		IS_GameDetectEnemy b = Detected("EnemyB", new Vector3(30, 0, 20));
