@@ -58,7 +58,7 @@ public class EnemyTests : SceneTest
 		for (int i = 0; i < 12; i++)
 		{
 			Assert.Equal("EnemyD1(Clone)", enemies[i].name);
-			Near(spawner.PositionCreate[order[i % 11]].transform.position, enemies[i].transform.position);
+			Near(spawner.PositionCreate[order[i % order.Length]].transform.position, enemies[i].transform.position);
 		}
 	}
 
